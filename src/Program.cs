@@ -11,6 +11,17 @@ using System.Windows.Forms;
 using ToshibaSalesExternal.Dto;
 namespace ToshibaSalesExternal
 {
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new ToshibaSalesExternalInterface());
+        }
+    }
+
     class ApiClientExport
     {
         /// <summary>
@@ -88,6 +99,9 @@ namespace ToshibaSalesExternal
                 {
                     _apiKey = cookie.Value;
                 }
+                // A response that is not closed keeps its connection, and the next requests wait
+                // for one.
+                response.Close();
                 return _apiKey;
             }
             catch (WebException ex)
@@ -96,6 +110,7 @@ namespace ToshibaSalesExternal
                 {
                     StreamReader streamReader = new StreamReader(ex.Response.GetResponseStream());
                     string errorText = streamReader.ReadToEnd();
+                    ex.Response.Close();
                 }
                 // Only the message is kept, so the HTTP status and the error body read above do
                 // not reach the caller.
@@ -116,6 +131,7 @@ namespace ToshibaSalesExternal
                 HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(response.GetResponseStream());
                 var responseString = streamReader.ReadToEnd();
+                response.Close();
                 OlapResponse result = JsonConvert.DeserializeObject<OlapResponse>(responseString);
                 Console.WriteLine("-------RESPONSE------");
                 Console.WriteLine(responseString);
@@ -128,6 +144,7 @@ namespace ToshibaSalesExternal
                 {
                     StreamReader streamReader = new StreamReader(ex.Response.GetResponseStream());
                     string errorText = streamReader.ReadToEnd();
+                    ex.Response.Close();
                     Console.WriteLine("-------EX RESPONSE------");
                     Console.WriteLine(errorText);
                     Console.WriteLine("---------------------");
@@ -150,6 +167,7 @@ namespace ToshibaSalesExternal
                 _apiKey = null;
                 StreamReader streamReader = new StreamReader(response.GetResponseStream());
                 streamReader.ReadToEnd();
+                response.Close();
             }
             catch (WebException ex)
             {
@@ -157,6 +175,7 @@ namespace ToshibaSalesExternal
                 {
                     StreamReader streamReader = new StreamReader(ex.Response.GetResponseStream());
                     string errorText = streamReader.ReadToEnd();
+                    ex.Response.Close();
                 }
             }
 
@@ -207,6 +226,7 @@ namespace ToshibaSalesExternal
             {
                 var webresponse = (HttpWebResponse)PostRequest(parameters, "/efood/efoodpayment").GetResponse();
                 var response = new StreamReader(webresponse.GetResponseStream()).ReadToEnd();
+                webresponse.Close();
                 Console.WriteLine("-------RESPONSE------");
                 Console.WriteLine(response);
                 Console.WriteLine("---------------------");
@@ -218,6 +238,7 @@ namespace ToshibaSalesExternal
                 if (ex.Response != null)
                 {
                     var response = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                    ex.Response.Close();
                     Console.WriteLine("-------RESPONSE------");
                     Console.WriteLine(response);
                     Console.WriteLine("---------------------");

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LormeDor.Front.Plugins.ToshibaLoyalty.WebApiClient.Dto;
+using BeOpen.Front.Plugins.ToshibaLoyalty.WebApiClient.Dto;
 using Newtonsoft.Json;
 using ToshibaSalesExternal.Dto;
 
@@ -228,6 +228,7 @@ namespace ToshibaSalesExternal
             selectTables_Box.Items.Clear();
             selectedOrders.Clear();
             orders.Clear();
+            jsonFile.Clear();
         }
 
         private OlapRequest GenerateOlapResponse(object selectedStore)
