@@ -197,10 +197,7 @@ namespace Stubs
                 return (400, "{\"error\":\"Not a transaction\"}");
             }
             Console.WriteLine(transaction.ToString());
-            lock (Received)
-            {
-                Received.Add(transaction);
-            }
+            Received.Add(transaction);
             var answer = new JObject
             {
                 ["status"] = "ACCEPTED",

@@ -43,9 +43,9 @@ namespace ToshibaSalesExternal.Tests
             Get<Button>(button).PerformClick();
         }
 
-        public static List<object> Items(ListControl box)
+        public static List<object> Items(System.Collections.IEnumerable items)
         {
-            return (box is ComboBox combo ? combo.Items.Cast<object>() : ((ListBox)box).Items.Cast<object>()).ToList();
+            return items.Cast<object>().ToList();
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace ToshibaSalesExternal.Tests
             Get<DateTimePicker>("timeFrom_Picker").Value = new DateTime(2026, 12, 1, 8, 0, 0);
             Get<DateTimePicker>("timeTo_picker").Value = new DateTime(2026, 12, 1, 22, 0, 0);
             Click("loadStores_Button");
-            return Items(Get<ComboBox>("StoresLookup_Box"));
+            return Items(Get<ComboBox>("StoresLookup_Box").Items);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace ToshibaSalesExternal.Tests
                 Get<ComboBox>("selectTables_Box").SelectedItem = table;
             }
             Click("UpdateButton_Step2");
-            return Items(Get<CheckedListBox>("selectOrders_ListBox"));
+            return Items(Get<CheckedListBox>("selectOrders_ListBox").Items);
         }
 
         /// <summary>

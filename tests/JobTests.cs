@@ -35,8 +35,8 @@ namespace ToshibaSalesExternal.Tests
             using (var driver = new FormDriver())
             {
                 driver.Update("Central Mall");
-                Assert.Equal(new object[] { 1, 2, 999 }, FormDriver.Items(driver.Get<ComboBox>("selectCashRegister_Box")));
-                Assert.Equal(new object[] { 1, 5, 6 }, FormDriver.Items(driver.Get<ComboBox>("selectTables_Box")));
+                Assert.Equal(new object[] { 1, 2, 999 }, FormDriver.Items(driver.Get<ComboBox>("selectCashRegister_Box").Items));
+                Assert.Equal(new object[] { 1, 5, 6 }, FormDriver.Items(driver.Get<ComboBox>("selectTables_Box").Items));
             }
         }
 
