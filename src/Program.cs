@@ -82,7 +82,7 @@ namespace ToshibaSalesExternal
         public static string ServerAuthRequest()
         {
             //GET /resto/api/auth?login={login}&pass={pass}
-            string destinationUrl = "/resto/api/auth?login=" + _login + "&pass=" + _pass;
+            string destinationUrl = "/resto/api/auth?login=" + Uri.EscapeDataString(_login) + "&pass=" + Uri.EscapeDataString(_pass);
             string method = "GET";
             try
             {
@@ -218,9 +218,9 @@ namespace ToshibaSalesExternal
 
         /// <summary>
         /// orderNum is used only in the error message. When it is null, the message shows an empty
-        /// order number.
+        /// order number. Returns false when the transaction was not taken.
         /// </summary>
-        public static void ToshibaRequest(ApiPaymentRequest parameters, int? orderNum = null)
+        public static bool ToshibaRequest(ApiPaymentRequest parameters, int? orderNum = null)
         {
             try
             {
@@ -231,6 +231,7 @@ namespace ToshibaSalesExternal
                 Console.WriteLine(response);
                 Console.WriteLine("---------------------");
                 var responseContent = JsonConvert.DeserializeObject<ApiResponse>(response);
+                return true;
             }
             catch (WebException ex)
             {
@@ -243,6 +244,7 @@ namespace ToshibaSalesExternal
                     Console.WriteLine(response);
                     Console.WriteLine("---------------------");
                 }
+                return false;
             }
         }
 

@@ -19,9 +19,9 @@ namespace ToshibaSalesExternal
         private static DateTime dateTimeFrom;
         private static DateTime dateTimeTo;
 
-        // Orders structure
-        private static OlapResponse responseOlapStep1;
-        private static OlapResponse responseOlapStep2;
+        // Orders structure, empty until Update and Step 2 fill it
+        private static OlapResponse responseOlapStep1 = new OlapResponse { Data = new List<Datum>() };
+        private static OlapResponse responseOlapStep2 = new OlapResponse { Data = new List<Datum>() };
 
         // Building Form
         public ToshibaSalesExternalInterface()
@@ -36,12 +36,18 @@ namespace ToshibaSalesExternal
         {
             //  Service functions
             processStatus_Label.Visible = false;
+            // The report needs a store, so nothing is asked before one is chosen.
+            if (StoresLookup_Box.SelectedItem == null)
+            {
+                return;
+            }
             var sessionKey = ApiClientExport.ServerAuthRequest();
 
             var selectedStore = StoresLookup_Box.SelectedItem;
             var olapRequest = GenerateOlapResponse(selectedStore);
 
             responseOlapStep1 = ApiClientExport.IikoOlapResponse(sessionKey, olapRequest);
+            ApiClientExport.ServerLogOutRequest(sessionKey);
 
             selectCashRegister_Box.Items.Clear();
             selectTables_Box.Items.Clear();
@@ -64,6 +70,11 @@ namespace ToshibaSalesExternal
         {
             //  Service functions
             processStatus_Label.Visible = false;
+            // The orders are filtered by POS, so nothing changes before one is chosen.
+            if (selectCashRegister_Box.SelectedItem == null)
+            {
+                return;
+            }
             selectOrders_ListBox.Items.Clear();
             responseOlapStep2 = new OlapResponse();
 
@@ -132,7 +143,7 @@ namespace ToshibaSalesExternal
 
         private void RunButton_Step4_Click(object sender, EventArgs e)
         {
-            // The label turns green only after everything has run.
+            // The label turns green only after everything has run and every transaction was taken.
             processStatus_Label.BackColor = System.Drawing.Color.Red;
             processStatus_Label.Text = "Wait...";
             processStatus_Label.Visible = true;
@@ -161,7 +172,7 @@ namespace ToshibaSalesExternal
             {
                 // Only rows from the register now chosen in the combo box are exported. This holds
                 // even when the checked orders or the fallback list contain others.
-                if (order.CashRegisterNameNumber.ToString() == selectCashRegister_Box.SelectedItem.ToString())
+                if (order.CashRegisterNameNumber.ToString() == selectCashRegister_Box.SelectedItem?.ToString())
                 {
                     // Register 999 stands for orders without a real till. Its rows take the table
                     // number as their register, and every other register is shifted by 400. For
@@ -196,9 +207,10 @@ namespace ToshibaSalesExternal
 
             // First convert to Json file and after that proceed
             processStatus_Label.Text = "Wait... Sending data.";
+            var notSent = 0;
             if (orders.Any())
             {
-                SendRequest(orders);
+                notSent = SendRequest(orders);
             }
 
             // Proceed if we have json file export
@@ -212,12 +224,12 @@ namespace ToshibaSalesExternal
                 File.WriteAllText(fileName, posInJson);
             }
 
-            processStatus_Label.Text = $"Ready! Orders count: {orders.Count}";
-            processStatus_Label.BackColor = System.Drawing.Color.Green;
+            processStatus_Label.Text = notSent == 0 ? $"Ready! Orders count: {orders.Count}" : $"Error! Not sent: {notSent} of {orders.Count}";
+            processStatus_Label.BackColor = notSent == 0 ? System.Drawing.Color.Green : System.Drawing.Color.Red;
 
             // Clear lists
             Console.WriteLine("----------------------------------------------------------------------");
-            Console.WriteLine($"The task completed was successful. Orders count: {orders.Count}");
+            Console.WriteLine(notSent == 0 ? $"The task completed was successful. Orders count: {orders.Count}" : $"The task completed with errors. Orders not sent: {notSent} of {orders.Count}");
             Console.WriteLine("----------------------------------------------------------------------");
             // The Step 1 and Step 2 data and the lists are cleared after a run. The workflow must
             // be started again from Update before the next export.
@@ -332,8 +344,12 @@ namespace ToshibaSalesExternal
             return response;
         }
 
-        private void SendRequest(Dictionary<Guid, List<Datum>> orders)
+        /// <summary>
+        /// Returns the number of orders that the loyalty service did not take.
+        /// </summary>
+        private int SendRequest(Dictionary<Guid, List<Datum>> orders)
         {
+            var notSent = 0;
             foreach (var order in orders)
             {
                 var registerNumber = order.Value[0].CashRegisterNameNumber;
@@ -525,9 +541,9 @@ namespace ToshibaSalesExternal
 
                 // Sending and collecting for the JSON file are independent, so both can happen for
                 // the same request.
-                if (toshibaRequest_Check.Checked)
+                if (toshibaRequest_Check.Checked && !ApiClientExport.ToshibaRequest(request, trx_number))
                 {
-                    ApiClientExport.ToshibaRequest(request, trx_number);
+                    notSent++;
                 }
 
                 if (jsonFile_Check.Checked)
@@ -535,6 +551,7 @@ namespace ToshibaSalesExternal
                     jsonFile.Add( request);
                 }
             }
+            return notSent;
         }
 
         /// <summary>
@@ -563,7 +580,7 @@ namespace ToshibaSalesExternal
 
         private void selectCashRegister_Box_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(selectCashRegister_Box.SelectedItem.ToString()))
+            if (string.IsNullOrEmpty(selectCashRegister_Box.SelectedItem?.ToString()))
             {
                 return;
             }

@@ -34,6 +34,9 @@ namespace ToshibaSalesExternal.Tests
         {
             using (var driver = new FormDriver())
             {
+                // Update before a store is chosen lists nothing.
+                driver.Click("updateButton_Step1");
+                Assert.Empty(FormDriver.Items(driver.Get<ComboBox>("selectCashRegister_Box").Items));
                 driver.Update("Central Mall");
                 Assert.Equal(new object[] { 1, 2, 999 }, FormDriver.Items(driver.Get<ComboBox>("selectCashRegister_Box").Items));
                 Assert.Equal(new object[] { 1, 5, 6 }, FormDriver.Items(driver.Get<ComboBox>("selectTables_Box").Items));
@@ -46,6 +49,9 @@ namespace ToshibaSalesExternal.Tests
             using (var driver = new FormDriver())
             {
                 driver.Update("Central Mall");
+                // Step 2 before a POS is chosen lists nothing.
+                driver.Click("UpdateButton_Step2");
+                Assert.Empty(FormDriver.Items(driver.Get<CheckedListBox>("selectOrders_ListBox").Items));
                 Assert.Equal(new object[] { 8 }, driver.Orders(999, 6));
                 Assert.True(driver.Get<ComboBox>("selectTables_Box").Visible);
                 Assert.True(driver.Get<Label>("label2").Visible);
@@ -62,6 +68,12 @@ namespace ToshibaSalesExternal.Tests
             {
                 using (var driver = new FormDriver())
                 {
+                    // Run after a new Update, before a POS is chosen again, exports nothing.
+                    driver.Update("Central Mall");
+                    driver.Orders(1);
+                    driver.Update("Central Mall");
+                    driver.Click("RunButton_Step4");
+                    Assert.Equal("Ready! Orders count: 0", driver.Get<Label>("processStatus_Label").Text);
                     // A first run's transactions must not reach the second run's file.
                     for (var pos = 1; pos <= 2; pos++)
                     {

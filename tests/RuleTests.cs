@@ -100,6 +100,7 @@ namespace ToshibaSalesExternal.Tests
             }
             Assert.Contains("Got Error while sending order 12. Error: The remote server returned an error: (401) Unauthorized.", output.ToString());
             Assert.Contains("Got Error while sending order 13.", output.ToString());
+            Assert.Contains("Orders not sent: 2 of 2", output.ToString());
         }
     }
 }
