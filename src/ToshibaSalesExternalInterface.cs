@@ -44,7 +44,7 @@ namespace ToshibaSalesExternal
             var sessionKey = ApiClientExport.ServerAuthRequest();
 
             var selectedStore = StoresLookup_Box.SelectedItem;
-            var olapRequest = GenerateOlapResponse(selectedStore);
+            var olapRequest = GenerateOlapRequest(selectedStore);
 
             responseOlapStep1 = ApiClientExport.IikoOlapResponse(sessionKey, olapRequest);
             ApiClientExport.ServerLogOutRequest(sessionKey);
@@ -123,7 +123,7 @@ namespace ToshibaSalesExternal
             dateTimeTo = dateTimeTo.AddSeconds(timeTo_picker.Value.Second);
             dateTimeTo = dateTimeTo.AddMilliseconds(timeTo_picker.Value.Millisecond);
 
-            var olapRequest = GenerateStoresResponse();
+            var olapRequest = GenerateStoresRequest();
             var response = ApiClientExport.IikoOlapResponse(sessionKey, olapRequest);
 
             StoresLookup_Box.Items.Clear();
@@ -243,11 +243,11 @@ namespace ToshibaSalesExternal
             jsonFile.Clear();
         }
 
-        private OlapRequest GenerateOlapResponse(object selectedStore)
+        private OlapRequest GenerateOlapRequest(object selectedStore)
         {
            // The report is limited to sales that are not deleted or reversed, from the chosen
            // store. Open time must lie between the two bounds, inclusive at both ends.
-           var response = new OlapRequest
+           var request = new OlapRequest
             {
                 AggregateFields = new List<string> { "DishSumInt", "DishDiscountSumInt" },
                 GroupByRowFields = new List<string> { "DishName", "OpenTime", "DishCode", "TableNum", "OrderNum", "PayTypes", "PaymentTransaction.Id", "Cashier", "DishAmountInt", "CashRegisterName.Number", "Cashier.Code", "PayTypes.GUID", "UniqOrderId.Id", "ItemSaleEvent.Id", "Comment", "Department.Code", "Department" },
@@ -294,12 +294,12 @@ namespace ToshibaSalesExternal
                 }
             };
 
-            return response;
+            return request;
         }
 
-        private StoreRequest GenerateStoresResponse()
+        private StoreRequest GenerateStoresRequest()
         {
-            var response = new StoreRequest
+            var request = new StoreRequest
             {
                 AggregateFields = new List<string> { },
                 GroupByRowFields = new List<string> { "CashRegisterName.Number", "Department.Code", "Department" },
@@ -341,7 +341,7 @@ namespace ToshibaSalesExternal
                 }
             };
 
-            return response;
+            return request;
         }
 
         /// <summary>
