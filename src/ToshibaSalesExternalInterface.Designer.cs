@@ -39,7 +39,7 @@ namespace ToshibaSalesExternal
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.selectTables_Label = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.UpdateButton_Step2 = new System.Windows.Forms.Button();
             this.selectTables_Box = new System.Windows.Forms.ComboBox();
@@ -156,7 +156,7 @@ namespace ToshibaSalesExternal
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.label2);
+            this.groupBox2.Controls.Add(this.selectTables_Label);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.UpdateButton_Step2);
             this.groupBox2.Controls.Add(this.selectTables_Box);
@@ -168,14 +168,14 @@ namespace ToshibaSalesExternal
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Step 2";
             // 
-            // label2
+            // selectTables_Label
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(223, 22);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(37, 13);
-            this.label2.TabIndex = 4;
-            this.label2.Text = "Table:";
+            this.selectTables_Label.AutoSize = true;
+            this.selectTables_Label.Location = new System.Drawing.Point(223, 22);
+            this.selectTables_Label.Name = "selectTables_Label";
+            this.selectTables_Label.Size = new System.Drawing.Size(37, 13);
+            this.selectTables_Label.TabIndex = 4;
+            this.selectTables_Label.Text = "Table:";
             // 
             // label1
             // 
@@ -336,7 +336,7 @@ namespace ToshibaSalesExternal
         private System.Windows.Forms.Button loadStores_Button;
         private System.Windows.Forms.DateTimePicker timeTo_picker;
         private System.Windows.Forms.DateTimePicker timeFrom_Picker;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label selectTables_Label;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label processStatus_Label;
     }

@@ -29,7 +29,7 @@ namespace ToshibaSalesExternal
             InitializeComponent();
             // The table filter stays hidden until register 999 is chosen.
             selectTables_Box.Visible = false;
-            label2.Visible = false;
+            selectTables_Label.Visible = false;
         }
 
         private void updateButton_Step1_Click(object sender, EventArgs e)
@@ -590,12 +590,12 @@ namespace ToshibaSalesExternal
             if (selectCashRegister_Box.SelectedItem.ToString().Contains("999"))
             {
                 selectTables_Box.Visible = true;
-                label2.Visible = true;
+                selectTables_Label.Visible = true;
             }
             else
             {
                 selectTables_Box.Visible = false;
-                label2.Visible = false;
+                selectTables_Label.Visible = false;
             }
         }
     }

@@ -54,7 +54,7 @@ namespace ToshibaSalesExternal.Tests
                 Assert.Empty(FormDriver.Items(driver.Get<CheckedListBox>("selectOrders_ListBox").Items));
                 Assert.Equal(new object[] { 8 }, driver.Orders(999, 6));
                 Assert.True(driver.Get<ComboBox>("selectTables_Box").Visible);
-                Assert.True(driver.Get<Label>("label2").Visible);
+                Assert.True(driver.Get<Label>("selectTables_Label").Visible);
             }
         }
 
