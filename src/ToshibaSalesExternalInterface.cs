@@ -353,15 +353,12 @@ namespace ToshibaSalesExternal
             foreach (var order in orders)
             {
                 var registerNumber = order.Value[0].CashRegisterNameNumber;
-                int? trx_number = null;
-                DateTime? trx_date = null;
                 decimal totalTrxSalAmt = 0;
-                string trx_operator_id = null;
                 var listOfApiItems = new List<ApiItem>();
 
-                trx_number = order.Value[0].OrderNum;
-                trx_date = order.Value[0].OpenTime;
-                trx_operator_id = order.Value[0].CashierCode.ToString();
+                var trx_number = order.Value[0].OrderNum;
+                var trx_date = order.Value[0].OpenTime;
+                var trx_operator_id = order.Value[0].CashierCode.ToString();
 
                 Dictionary<Guid, ApiItem> apiItems = new Dictionary<Guid, ApiItem>();
                 var jsonPayments = new List<ApiPayment>();
@@ -379,7 +376,7 @@ namespace ToshibaSalesExternal
                         totalTrxSalAmt += apiOrder.DishDiscountSumInt;
                         // Amounts are sent in hundredths as whole numbers. For example, 12.345
                         // rounds to 1234 under the default banker's rounding.
-                        axItem.sal_amt_wtax += (int)Math.Round((apiOrder.DishDiscountSumInt * 100), 0);
+                        axItem.sal_amt_wtax += (int)Math.Round(apiOrder.DishDiscountSumInt * 100, 0);
                         apiItems.Remove(apiOrder.ItemSaleEventId);
 
                         // Payment totals build up per payment transaction across all rows of the
@@ -411,7 +408,7 @@ namespace ToshibaSalesExternal
                         };
 
                         // Проверка на приложение 21
-                        if (apiOrder.DishName != null && !String.IsNullOrEmpty(apiOrder.DishName) && apiOrder.DishName.Contains(" | ") )
+                        if (!String.IsNullOrEmpty(apiOrder.DishName) && apiOrder.DishName.Contains(" | "))
                         {
                             var splittedArray = apiOrder.DishName.Split(new[] { " | " },
                                 StringSplitOptions.RemoveEmptyEntries);
@@ -423,7 +420,7 @@ namespace ToshibaSalesExternal
                                 var cleanNumber = new System.Text.StringBuilder();
                                 foreach (char c in splittedArray[1])
                                 {
-                                    if (char.IsDigit(c) && !char.IsWhiteSpace(c))
+                                    if (char.IsDigit(c))
                                     {
                                         cleanNumber.Append(c);
                                     }
@@ -447,7 +444,7 @@ namespace ToshibaSalesExternal
 
                         // The first row of an item sets its amount in hundredths, and later rows
                         // with the same sale event add to it.
-                        item.sal_amt_wtax = (int)Math.Round((apiOrder.DishDiscountSumInt * 100), 0);
+                        item.sal_amt_wtax = (int)Math.Round(apiOrder.DishDiscountSumInt * 100, 0);
                         item.sal_unit_qty = item.item_brcode.StartsWith("21") ? "1" : (apiOrder.DishAmountInt).ToString();
                         // Line numbers count distinct items within one order, starting at 1.
                         item.trx_line_num = item_id;
@@ -458,7 +455,7 @@ namespace ToshibaSalesExternal
                     // A fresh payment is built after every row, holding the running total for its
                     // transaction so far.
                     paymentItems.TryGetValue(apiOrder.PaymentTransactionId, out var totalPaymentAmount);
-                    payment.payment_amount += ((int)Math.Round(totalPaymentAmount * 100, 0));
+                    payment.payment_amount = (int)Math.Round(totalPaymentAmount * 100, 0);
                     payment.payment_id = "";
                     payment.payment_reference = apiOrder.PaymentTransactionId;
                     // paidby carries the department name of the row.
@@ -523,16 +520,15 @@ namespace ToshibaSalesExternal
                 }
 
 
-                ApiPaymentRequest request;
-                request = new ApiPaymentRequest
+                var request = new ApiPaymentRequest
                 {
                     username = Username,
                     store_key = responseOlapStep1.Data[0].DepartmentCode,
                     card_key = "",
-                    basket_id = $"60{responseOlapStep1.Data[0].DepartmentCode}{registerNumber}{GenerateChequeNumber((int)trx_number)}{trx_date.Value.ToString("yyMMddHHmm")}",
+                    basket_id = $"60{responseOlapStep1.Data[0].DepartmentCode}{registerNumber}{GenerateChequeNumber(trx_number)}{trx_date.ToString("yyMMddHHmm")}",
                     total_trx_sal_amt_wtax = ((int)Math.Round(totalTrxSalAmt * 100, 0)).ToString(),
                     terminal_id = registerNumber.ToString(),
-                    trx_source = registerNumber.ToString().Length > 0 ? registerNumber.ToString().Substring(0, 1) : "", 
+                    trx_source = registerNumber.ToString().Substring(0, 1),
                     operator_id = trx_operator_id != null ? trx_operator_id.Length > 3 ? trx_operator_id.Substring(3) : trx_operator_id : "",
                     item = listOfApiItems,
                     payment = jsonPayments,
