@@ -371,12 +371,12 @@ namespace ToshibaSalesExternal
                     // Report rows are grouped by ItemSaleEventId, so several rows of one sale
                     // event merge into one item line. Their discounted sums and quantities are
                     // added together.
-                    if (apiItems.TryGetValue(apiOrder.ItemSaleEventId, out var axItem))
+                    if (apiItems.TryGetValue(apiOrder.ItemSaleEventId, out var existingItem))
                     {
                         totalTrxSalAmt += apiOrder.DishDiscountSumInt;
                         // Amounts are sent in hundredths as whole numbers. For example, 12.345
                         // rounds to 1234 under the default banker's rounding.
-                        axItem.sal_amt_wtax += (int)Math.Round(apiOrder.DishDiscountSumInt * 100, 0);
+                        existingItem.sal_amt_wtax += (int)Math.Round(apiOrder.DishDiscountSumInt * 100, 0);
                         apiItems.Remove(apiOrder.ItemSaleEventId);
 
                         // Payment totals build up per payment transaction across all rows of the
@@ -395,8 +395,8 @@ namespace ToshibaSalesExternal
                         // For barcodes starting with "21" the quantity is always sent as "1",
                         // however many rows are merged. Any other quantity is summed as a whole
                         // number.
-                        axItem.sal_unit_qty = axItem.item_brcode.StartsWith("21") ? "1" : Convert.ToInt32(decimal.Parse(axItem.sal_unit_qty) + apiOrder.DishAmountInt).ToString();
-                        apiItems.Add(apiOrder.ItemSaleEventId, axItem);
+                        existingItem.sal_unit_qty = existingItem.item_brcode.StartsWith("21") ? "1" : Convert.ToInt32(decimal.Parse(existingItem.sal_unit_qty) + apiOrder.DishAmountInt).ToString();
+                        apiItems.Add(apiOrder.ItemSaleEventId, existingItem);
                     }
                     else
                     {
