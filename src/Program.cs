@@ -83,10 +83,9 @@ namespace ToshibaSalesExternal
         {
             //GET /resto/api/auth?login={login}&pass={pass}
             string destinationUrl = "/resto/api/auth?login=" + Uri.EscapeDataString(_login) + "&pass=" + Uri.EscapeDataString(_pass);
-            string method = "GET";
             try
             {
-                var webRequest = IikoApiGETRequest(destinationUrl, method);
+                var webRequest = IikoApiGETRequest(destinationUrl, "GET");
                 HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
                 StreamReader streamReader = new StreamReader(response.GetResponseStream());
                 // The body is taken as the key first. Any cookie in the response then overwrites
@@ -109,7 +108,7 @@ namespace ToshibaSalesExternal
                 if (ex.Response != null)
                 {
                     StreamReader streamReader = new StreamReader(ex.Response.GetResponseStream());
-                    string errorText = streamReader.ReadToEnd();
+                    streamReader.ReadToEnd();
                     ex.Response.Close();
                 }
                 // Only the message is kept, so the HTTP status and the error body read above do
@@ -157,12 +156,11 @@ namespace ToshibaSalesExternal
         public static void ServerLogOutRequest(string key)
         {
             string destinationUrl = "/resto/api/logout?key=" + key;
-            string method = "GET";
             try
             {
                 // Any WebException is swallowed here, so a failed logout leaves _apiKey unchanged
                 // and the caller is not told.
-                var webRequest = IikoApiGETRequest(destinationUrl, method);
+                var webRequest = IikoApiGETRequest(destinationUrl, "GET");
                 HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
                 _apiKey = null;
                 StreamReader streamReader = new StreamReader(response.GetResponseStream());
@@ -174,7 +172,7 @@ namespace ToshibaSalesExternal
                 if (ex.Response != null)
                 {
                     StreamReader streamReader = new StreamReader(ex.Response.GetResponseStream());
-                    string errorText = streamReader.ReadToEnd();
+                    streamReader.ReadToEnd();
                     ex.Response.Close();
                 }
             }
